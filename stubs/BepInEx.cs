@@ -1,4 +1,8 @@
-// Stand-in for the BepInEx mod loader, with only the members the plugin uses.
+// Stand-in for the BepInEx mod loader. Config reads the plugin's .cfg file, one "Key = Value" a line;
+// it neither writes the file nor keeps values to their ranges.
+using System;
+using System.Globalization;
+using System.IO;
 using System.Reflection;
 using BepInEx.Configuration;
 using BepInEx.Logging;
@@ -12,20 +16,32 @@ namespace BepInEx
 
     public abstract class BaseUnityPlugin : UnityEngine.MonoBehaviour
     {
-        protected ConfigFile Config { get; } = new();
+        protected ConfigFile Config { get; }
         protected ManualLogSource Logger { get; }
-        protected BaseUnityPlugin() => Logger = new(GetType().GetCustomAttribute<BepInPlugin>().Name);
+        protected BaseUnityPlugin()
+        {
+            var plugin = GetType().GetCustomAttribute<BepInPlugin>();
+            Config = new($"BepInEx/config/{plugin.GUID}.cfg");
+            Logger = new(plugin.Name);
+        }
     }
 }
 
 namespace BepInEx.Configuration
 {
-    public class ConfigFile
+    public class ConfigFile(string path)
     {
-        public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, ConfigDescription description) => new(defaultValue);
+        readonly string[] lines = File.Exists(path) ? File.ReadAllLines(path) : [];
+        public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, ConfigDescription description)
+        {
+            foreach (var line in lines)
+                if (line.Split('=') is [var k, var v] && k.Trim() == key)
+                    return new((T)Convert.ChangeType(v.Trim(), typeof(T), CultureInfo.InvariantCulture));
+            return new(defaultValue);
+        }
     }
 
-    public class ConfigEntry<T>(T value) { public T Value => value; }
+    public record ConfigEntry<T>(T Value);
     public record ConfigDescription(string Description, object AcceptableValues);
     public record AcceptableValueRange<T>(T MinValue, T MaxValue);
 }

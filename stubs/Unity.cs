@@ -1,4 +1,4 @@
-// Stand-ins for the Unity engine and for the game's two types that the plugin uses.
+// Stand-ins for the Unity engine and the game.
 using System.Reflection;
 
 namespace UnityEngine
@@ -7,7 +7,7 @@ namespace UnityEngine
     public class Transform { public Vector3 localPosition, localScale = new(1, 1, 1); }
     public class MonoBehaviour
     {
-        public Transform transform { get; } = new();
+        public Transform transform = new();
         public void SendMessage(string methodName) => GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
     }
 }
