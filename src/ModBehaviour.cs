@@ -30,7 +30,7 @@ namespace ShowMoreLobbyPlayers
         }
 
         [HarmonyPatch(typeof(MenuPlayerListed))]
-        public class MenuPlayerListed_path
+        public class MenuPlayerListed_Patch
         {
             [HarmonyPatch("Update")]
             [HarmonyPostfix]
